@@ -1,0 +1,21 @@
+using Dornenex.ReportService;
+using Dornenex.ReportService.Exceptions;
+using Xunit;
+namespace Dornenex.ReportService.Tests
+{
+	public class PDF417V4Tests
+	{
+		[Theory]
+		[InlineData(9, 3, -1, 0.5, 0)]
+		[InlineData(91, 3, -1, 0.5, 0)]
+		[InlineData(10, 0, -1, 0.5, 0)]
+		[InlineData(10, 31, -1, 0.5, 0)]
+		[InlineData(10, 3, -1, 0, 0)]
+		[InlineData(10, 3, -1, 0.5, -0.1)]
+		public void SettingOutOfRangeThrows(int numRows, int numCols, int securityLevel, double aspectRatio, double yHeight)
+		{
+			Assert.Throws<PDF417SettingsException>(() => PDF417V4.PDF417Encode("Hello", numRows, numCols, securityLevel, aspectRatio, yHeight));
+			Assert.Throws<PDF417SettingsException>(() => PDF417V4.PDF417CompactEncode("Hello", numRows, numCols, securityLevel, aspectRatio, yHeight));
+		}
+	}
+}
