@@ -46,9 +46,7 @@ namespace Dornenex.ReportService
         /// <returns>A string containing a PDF417 encoded barcode or an error message.</returns>
         public static string PDF417Encode(string strDataToEncode, int numRows, int numCols, int securityLevel, double aspectRatio, double yHeight)
         {
-            // Only the shape settings are checked; securityLevel is passed on untouched, and -1 is
-            // given in its place so the check never rejects a caller's error-correction level.
-            PDF417V4.CheckPDF417Settings(numRows, numCols, -1, aspectRatio, yHeight);
+            PDF417V4.CheckPDF417Settings(numRows, numCols, securityLevel, aspectRatio, yHeight);
             SecurityPermission permission = new SecurityPermission(SecurityPermissionFlag.UnmanagedCode);
             // The assert lets callers without unmanaged-code permission reach the native encoder;
             // it stays in force until this method returns.
@@ -106,9 +104,7 @@ namespace Dornenex.ReportService
         /// <returns>A string containing a PDF417Compact encoded barcode or an error message.</returns>
         public static string PDF417CompactEncode(string strDataToEncode, int numRows, int numCols, int securityLevel, double aspectRatio, double yHeight)
         {
-            // As in PDF417Encode, -1 replaces the security level for the check, and securityLevel
-            // itself goes unvalidated to the encoder.
-            PDF417V4.CheckPDF417Settings(numRows, numCols, -1, aspectRatio, yHeight);
+            PDF417V4.CheckPDF417Settings(numRows, numCols, securityLevel, aspectRatio, yHeight);
             SecurityPermission permission = new SecurityPermission(SecurityPermissionFlag.UnmanagedCode);
             permission.Assert();
 

@@ -10,6 +10,8 @@ namespace Dornenex.ReportService.Tests
 		[InlineData(91, 3, -1, 0.5, 0)]
 		[InlineData(10, 0, -1, 0.5, 0)]
 		[InlineData(10, 31, -1, 0.5, 0)]
+		[InlineData(10, 3, 9, 0.5, 0)]
+		[InlineData(10, 3, -2, 0.5, 0)]
 		[InlineData(10, 3, -1, 0, 0)]
 		[InlineData(10, 3, -1, 0.5, -0.1)]
 		public void SettingOutOfRangeThrows(int numRows, int numCols, int securityLevel, double aspectRatio, double yHeight)
